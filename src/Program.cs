@@ -15,9 +15,7 @@ namespace SequentialRename {
 
                     Console.Write("Start Number: ");
                     string num0 = Console.ReadLine();
-                    // A start number that does not parse becomes -1 instead of an error, so
-                    // numbering then runs -1, 0, 1 and onward.
-                    num = int.TryParse(num0, out int num1) ? int.Parse(num0) : -1;
+                    num = int.Parse(num0);
                 }
                 catch {
                     Console.Write("Input error");
