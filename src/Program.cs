@@ -14,8 +14,7 @@ namespace SequentialRename {
                     pre = Console.ReadLine();
 
                     Console.Write("Start Number: ");
-                    string num0 = Console.ReadLine();
-                    num = int.Parse(num0);
+                    num = int.Parse(Console.ReadLine());
                 }
                 catch {
                     Console.Write("Input error");
